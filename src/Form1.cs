@@ -751,6 +751,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 							Font timeFont = new Font("Courier", 10, FontStyle.Regular);
 							SolidBrush blackSolidBrush = new SolidBrush(Color.Black);
 							pbGraphics.DrawString(n.ToString(), timeFont, blackSolidBrush, point2.X - 20, point2.Y + 4);
+							timeFont.Dispose();
+							blackSolidBrush.Dispose();
 						}
 						if (hits[n] == true)
 						{
@@ -761,7 +763,15 @@ namespace BetterSpeedBagCounterAnalysisTool
 						}
 					}
 
+					titleFont.Dispose();
+					titleBrush.Dispose();
+					blackBrush.Dispose();
+					legendFont.Dispose();
+					greySolidBrush.Dispose();
+					pbGraphics.Dispose();
+
 					//Update PictureBox1
+					pictureBox1.BackgroundImage?.Dispose();
 					pictureBox1.BackgroundImage = bmp;
 				}
 			}
@@ -769,7 +779,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 		/// <summary>
 		/// Every per-sample array is sized to the line count, which includes the header lines and
-		/// any bad lines. Entries after the last parsed row stay zero.
+		/// any bad lines, but to at least 950 + 1100 so that the first window fits. Entries after
+		/// the last parsed row stay zero.
 		/// </summary>
 		private void browseButton_Click(object sender, EventArgs e)
 		{
@@ -779,7 +790,7 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				//Read in Accelerometer Data
 				string[] accelReading = System.IO.File.ReadAllLines(inputFilename_textBox.Text);
-				numAccelSamples = accelReading.Length;
+				numAccelSamples = Math.Max(accelReading.Length, 950 + 1100);
 				sampleTimes = new int[numAccelSamples];
 				rawAccelSamples = new AccelDataSample[numAccelSamples];
 				accelSampleDeltas = new AccelDataSample[numAccelSamples];
@@ -796,7 +807,7 @@ namespace BetterSpeedBagCounterAnalysisTool
 				// The first three lines are skipped as headers. Only lines with exactly four
 				// comma-separated fields (time, x, y, z) are kept, and j packs them together with
 				// no gaps.
-				for (int i = 3; i < numAccelSamples; i++)
+				for (int i = 3; i < accelReading.Length; i++)
 				{
 					string[] temp_split_array = accelReading[i].Split(',');
 					if (temp_split_array.Length == 4)
@@ -827,11 +838,14 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 		private void trackBar_Scroll(object sender, EventArgs e)
 		{
+			// With no file open there is nothing to scroll through.
+			if (!fileRead)
+				return;
 			int newSliderPosition = trackBar.Value;
 			zoomFactor = 1;
 			// Maps the slider range onto start positions so that a full 1100-sample window always
 			// fits. For example, 20000 samples at slider 50000 starts at (20000 - 1100) * 0.5 =
-			// 9450. With fewer than 1100 samples the result is negative.
+			// 9450.
 			startIndex = (int)((float)((numAccelSamples - 1100 * zoomFactor)) * (float)(newSliderPosition / (double)100000));
 			fileRead = true;
 			prevStartIndex = -99;

@@ -93,6 +93,11 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 		[Fact]
 		public void LoadCountsOneHitPerBurstAndSkipsBadRows()
 		{
+			// A recording shorter than the 950 + 1100 samples the first window spans still loads.
+			Browse(Recording(500, 250));
+			Assert.Equal(1, Hits);
+			Assert.NotNull(Plot);
+
 			var lines = Recording(4000, Enumerable.Range(1, 13).Select(k => k * 300).ToArray());
 			lines.Insert(2000, "1,2,3");
 			Browse(lines);
@@ -132,18 +137,27 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 			Get<CheckBox>("xAxis_checkBox").Checked = true;
 			Pump();
 			Assert.NotSame(plot, Plot);
+			// The replaced plot is released.
+			Assert.Throws<ArgumentException>(() => plot.Width);
 		}
 
 		[Fact]
 		public void SliderAtItsEndShowsTheLast1100Samples()
 		{
+			var trackBar = Get<TrackBar>("trackBar");
+			Action scroll = () => typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(trackBar, new object[] { EventArgs.Empty });
+			// Moving the slider before any file is open draws nothing.
+			trackBar.Value = 50000;
+			scroll();
+			Pump();
+			Assert.Null(Plot);
+
 			var lines = Recording(3000, 1000);
 			Browse(lines);
 			var plot = Plot;
 
-			var trackBar = Get<TrackBar>("trackBar");
 			trackBar.Value = trackBar.Maximum;
-			typeof(TrackBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(trackBar, new object[] { EventArgs.Empty });
+			scroll();
 			Pump();
 			Assert.Equal(lines.Count - 1100, Get<int>("startIndex"));
 			Assert.NotSame(plot, Plot);
