@@ -15,7 +15,8 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 	public class Form1Tests : IDisposable
 	{
 		private readonly Form1 form = new Form1();
-		private readonly string path = Path.GetTempFileName();
+		// A folder of its own: Mono's open-file dialog blocks on the runtime's pipes in the temp folder.
+		private readonly string path = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName, "recording.txt");
 
 		public Form1Tests()
 		{
@@ -25,7 +26,7 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 		public void Dispose()
 		{
 			form.Dispose();
-			File.Delete(path);
+			Directory.Delete(Path.GetDirectoryName(path), true);
 		}
 
 		// Three header lines, then a quiet baseline with a 40-sample burst of ±50 on each axis
@@ -85,6 +86,7 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 				}
 			};
 			answer.Start();
+			Get<OpenFileDialog>("openFileDialog").InitialDirectory = Path.GetDirectoryName(path);
 			Get<Button>("browseButton").PerformClick();
 			answer.Dispose();
 			Pump();
