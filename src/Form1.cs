@@ -433,8 +433,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 				initSampleCount++;
 			// Averages only start once the long window is about full. The results are written half
 			// a long window back (sampleNum - 80 for a window of 160), so they line up with the
-			// centre of the window and not its newest edge.
-			if (initSampleCount >= (NUM_LONG_SAMPLES_TO_AVG - 1))
+			// centre of the window and not its newest edge; a window of 2 waits for that sample.
+			if (initSampleCount >= (NUM_LONG_SAMPLES_TO_AVG - 1) && sampleNum >= NUM_LONG_SAMPLES_TO_AVG / 2)
 			{
 				// Adding 0.5 before the cast rounds to the nearest integer. For example, 1234 / 80
 				// = 15.425 becomes 15.

@@ -128,6 +128,12 @@ namespace BetterSpeedBagCounterAnalysisTool.Tests
 				Assert.Equal(0, Hits);
 				Assert.Same(plot, Plot);
 			}
+
+			// A long window of 2, passed through while retyping 220, still draws.
+			Get<TextBox>("lrgAvgSize_textBox").Text = "2";
+			Get<TextBox>("minThreshold_textBox").Text = "100";
+			Pump();
+			Assert.NotSame(plot, Plot);
 		}
 
 		[Fact]
