@@ -216,8 +216,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 				int sampleIndex = (int)(startIndex + zoomFactor * i);
 				if (xAxis_checkBox.Checked)
 				{
-					localMin_x = Math.Min((int)rawAccelSamples[sampleIndex].x, localMin_x);
-					localMax_x = Math.Max((int)rawAccelSamples[sampleIndex].x, localMax_x);
+					localMin_x = Math.Min(rawAccelSamples[sampleIndex].x, localMin_x);
+					localMax_x = Math.Max(rawAccelSamples[sampleIndex].x, localMax_x);
 				}
 				else
 				{
@@ -229,8 +229,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				if (yAxis_checkBox.Checked)
 				{
-					localMin_y = Math.Min((int)rawAccelSamples[sampleIndex].y, localMin_y);
-					localMax_y = Math.Max((int)rawAccelSamples[sampleIndex].y, localMax_y);
+					localMin_y = Math.Min(rawAccelSamples[sampleIndex].y, localMin_y);
+					localMax_y = Math.Max(rawAccelSamples[sampleIndex].y, localMax_y);
 				}
 				else
 				{
@@ -240,8 +240,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				if (zAxis_checkBox.Checked)
 				{
-					localMin_z = Math.Min((int)rawAccelSamples[sampleIndex].z, localMin_z);
-					localMax_z = Math.Max((int)rawAccelSamples[sampleIndex].z, localMax_z);
+					localMin_z = Math.Min(rawAccelSamples[sampleIndex].z, localMin_z);
+					localMax_z = Math.Max(rawAccelSamples[sampleIndex].z, localMax_z);
 				}
 				else
 				{
@@ -251,8 +251,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				if (xDelta_checkBox.Checked)
 				{
-					localMin_xD = Math.Min((int)accelSampleDeltas[sampleIndex].x, localMin_xD);
-					localMax_xD = Math.Max((int)accelSampleDeltas[sampleIndex].x, localMax_xD);
+					localMin_xD = Math.Min(accelSampleDeltas[sampleIndex].x, localMin_xD);
+					localMax_xD = Math.Max(accelSampleDeltas[sampleIndex].x, localMax_xD);
 				}
 				else
 				{
@@ -262,8 +262,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				if (yDelta_checkBox.Checked)
 				{
-					localMin_yD = Math.Min((int)accelSampleDeltas[sampleIndex].y, localMin_yD);
-					localMax_yD = Math.Max((int)accelSampleDeltas[sampleIndex].y, localMax_yD);
+					localMin_yD = Math.Min(accelSampleDeltas[sampleIndex].y, localMin_yD);
+					localMax_yD = Math.Max(accelSampleDeltas[sampleIndex].y, localMax_yD);
 				}
 				else
 				{
@@ -273,8 +273,8 @@ namespace BetterSpeedBagCounterAnalysisTool
 
 				if (zDelta_checkBox.Checked)
 				{
-					localMin_zD = Math.Min((int)accelSampleDeltas[sampleIndex].z, localMin_zD);
-					localMax_zD = Math.Max((int)accelSampleDeltas[sampleIndex].z, localMax_zD);
+					localMin_zD = Math.Min(accelSampleDeltas[sampleIndex].z, localMin_zD);
+					localMax_zD = Math.Max(accelSampleDeltas[sampleIndex].z, localMax_zD);
 				}
 				else
 				{
